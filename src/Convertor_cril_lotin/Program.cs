@@ -16,20 +16,18 @@ namespace Convertor_cril_lotin
             object matchWholeWord = false; 
             object matchWildCards = false; 
             object matchSoundsLike = false; 
-            object nmatchAllWordForms = false; 
+            object matchAllWordForms = false; 
             object forward = true; 
             object format = false; 
             object matchKashida = false; 
             object matchDiacritics = false; 
             object matchAlefHamza = false; 
             object matchControl = false; 
-            object read_only = false; 
-            object visible = true; 
             object replace = Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll;
             object wrap = Microsoft.Office.Interop.Word.WdFindWrap.wdFindContinue; 
 
             wordApp.Selection.Find.Execute(ref ToFindText, ref matchCase, ref matchWholeWord,
-              ref matchWildCards, ref matchSoundsLike, ref nmatchAllWordForms, ref forward,
+              ref matchWildCards, ref matchSoundsLike, ref matchAllWordForms, ref forward,
                 ref wrap, ref format, ref replaceWithText, ref replace, ref matchKashida,
                 ref matchDiacritics, ref matchAlefHamza, ref matchControl);
         }
@@ -132,7 +130,6 @@ namespace Convertor_cril_lotin
             if (System.IO.File.Exists((string)filename))
             {
                 object readOnly = false;
-                object isVisible = false;
                 wordApp.Visible = false;
 
                 myDoc = wordApp.Documents.Open(ref filename, ref missing, ref readOnly, ref missing, ref missing, ref missing,
