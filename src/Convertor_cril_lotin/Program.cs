@@ -305,11 +305,11 @@ namespace Convertor_cril_lotin
 
             try {
                 string filename, SaveAs, fname, svname, tur;
-                bool flag = false, flag1 = false, flag2 = false;
+                bool pastInput = false, fnameSet = false, svnameSet = false;
                 fname = "";
                 svname = "";
-                string year = "";
-                string folder = "";
+                string spacePositions = "";
+                string segment = "";
                 tur = "";
 
                 int i = 0;
@@ -318,56 +318,56 @@ namespace Convertor_cril_lotin
 
                     if (args[0][i] == '/')
                     {
-                        if (fname=="" && flag)
+                        if (fname=="" && pastInput)
                         {
-                            fname = folder;
-                            flag1 = true;
+                            fname = segment;
+                            fnameSet = true;
                         }
-                        else if (svname == "" && flag1)
+                        else if (svname == "" && fnameSet)
                         {
-                            svname = folder;
-                            flag2 = true;
+                            svname = segment;
+                            svnameSet = true;
                         }
-                        else if(year=="" && flag2)
+                        else if(spacePositions=="" && svnameSet)
                         {
-                            year = folder;
+                            spacePositions = segment;
                         }
-                        folder = "";
-                        flag = true;
+                        segment = "";
+                        pastInput = true;
                     }
                     else
                     {
-                        if (flag)
+                        if (pastInput)
                         {
-                            folder += args[0][i];
+                            segment += args[0][i];
                         }
                     }
                     i++;
                 }
 
-                tur = folder;
+                tur = segment;
                 string inputName = svname;
-                string year1 = "";
+                string position = "";
                 i = 0;
-                while (i < year.Length)
+                while (i < spacePositions.Length)
                 {
-                    if (year[i] == '_')
+                    if (spacePositions[i] == '_')
                     {
                         string f = "";
                         for (int j = 0; j < svname.Length; j++)
                         {
-                            if (j == Convert.ToInt32(year1.ToString()))
+                            if (j == Convert.ToInt32(position))
                             {
                                 f += " ";
                             }
                             f += svname[j];
                         }
                         svname = f;
-                        year1 = "";
+                        position = "";
                     }
                     else
                     {
-                        year1 += year[i];
+                        position += spacePositions[i];
                     }
                     i++;
                 }
