@@ -258,9 +258,7 @@ namespace Convertor_cril_lotin
 
                 Excel.Application excelApp = new Excel.Application();
 
-                Excel.Workbook workbook = null;
-
-                workbook = excelApp.Workbooks.Open(filename.ToString(), Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                Excel.Workbook workbook = excelApp.Workbooks.Open(filename.ToString(), Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
                 foreach (Excel.Worksheet worksheet in workbook.Worksheets)
