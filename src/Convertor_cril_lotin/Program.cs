@@ -274,7 +274,7 @@ namespace Convertor_cril_lotin
                             worksheet.Cells.Replace(arr[i][0], arr[i][1], Excel.XlLookAt.xlPart,
                                 Excel.XlSearchOrder.xlByRows, true, Type.Missing, true, true);
                         }
-                        catch(Exception ex)
+                        catch(Exception)
                         {
 
                         }
